@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace EditShoptet
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // This must run before any window is created, or WinForms throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }//Main()
+    }//class program
+}
