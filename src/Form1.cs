@@ -295,6 +295,7 @@ namespace EditShoptet
 
             string radek = "";
             radek = "code;name;";
+            if (katalogDataTableDataGridView.Columns["PairCode"].Visible) radek = radek + "pairCode;";
             if (katalogDataTableDataGridView.Columns["ShortDescription"].Visible) radek = radek + "shortDescription;";
             if (katalogDataTableDataGridView.Columns["Description"].Visible) radek = radek + "description;";
             if (katalogDataTableDataGridView.Columns["Manufacturer"].Visible) radek = radek + "manufacturer;";
@@ -363,6 +364,7 @@ namespace EditShoptet
                 {
                     textik = EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.CodeColumn.ColumnName].ToString()) + ";";
                     textik = textik +  EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.NameColumn.ColumnName].ToString()) + ";";
+                    if (katalogDataTableDataGridView.Columns["PairCode"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.PairCodeColumn.ColumnName].ToString()) + ";";
                     if (katalogDataTableDataGridView.Columns["ShortDescription"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.ShortDescriptionColumn.ColumnName].ToString()) + ";";
                     if (katalogDataTableDataGridView.Columns["Description"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.DescriptionColumn.ColumnName].ToString()) + ";";
                     if (katalogDataTableDataGridView.Columns["Manufacturer"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.ManufacturerColumn.ColumnName].ToString()) + ";";
@@ -643,6 +645,9 @@ namespace EditShoptet
 
 
             aktualniSkupina = "";
+            // The grid is unbound while the rows are read: Mono's grid, told of the first row while
+            // it shows none, adds an empty new row of its own to the data.
+            katalogDataTableDataGridView.DataSource = null;
             dataSet1.KatalogDataTable.Clear();
             Boolean vybrano = false;
             String souborcek = global::EditShoptet.Properties.Settings.Default.soubor;
@@ -850,6 +855,7 @@ namespace EditShoptet
                 // and the message gives the row index and the "Fn/header" column being read.
                 MessageBox.Show(ex.Message + " (pozice " + pozicePad.ToString() + " " + aktualniSloupec + ")", "Načtení CSV souboru");
             }
+            katalogDataTableDataGridView.DataSource = katalogDataTableBindingSource;
             zobrazStrom();
             katalogDataTableBindingSource_PositionChanged(new Object(), new EventArgs());
             this.Cursor = Cursors.Default;
@@ -1270,8 +1276,8 @@ namespace EditShoptet
                 {
                     obrazekSkutecnaVelikostLinkLabel.Visible = true;
                     obrazekPictureBox.Visible = true;
-                    obrazekPictureBox.Image = new Bitmap(sObraz + @"\" + sObrazsoub);
-                    obrazekPictureBox.Tag=sObraz + @"\" + sObrazsoub;
+                    obrazekPictureBox.Image = new Bitmap(Path.Combine(sObraz, sObrazsoub));
+                    obrazekPictureBox.Tag=Path.Combine(sObraz, sObrazsoub);
                     obrazekErrorLabel.Text = "";
                 }
                 catch (Exception ex)
@@ -1329,7 +1335,7 @@ namespace EditShoptet
             // The path of the last image that loaded is preferred. Otherwise the path is built
             // from the text box in the same way.
             if (obrazekPictureBox.Tag != null && obrazekPictureBox.Tag.ToString()!="") fObraz.Cesta = obrazekPictureBox.Tag.ToString(); else
-            fObraz.Cesta = sObraz + @"\" + obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, "");
+            fObraz.Cesta = Path.Combine(sObraz, obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, ""));
             fObraz.ShowDialog(this);
             fObraz.Dispose();
         }
