@@ -964,8 +964,12 @@ namespace EditShoptet
                 slopa = "(" + e.Node.Tag.ToString() + ")";
 
                 if (e.Node.Tag.ToString() == "") slopa = "";
-                katalogDataTableBindingSource.Filter = slopa;
+                // The text goes first: Mono's box reports its old, empty text on the first change,
+                // which drops the filter. The first row is made current, since Mono keeps a position
+                // that a shorter list no longer has.
                 filtrComboBox.Text = slopa;
+                katalogDataTableBindingSource.Position = 0;
+                katalogDataTableBindingSource.Filter = slopa;
                 katalogDataTableBindingSource_PositionChanged(new Object(), new EventArgs());
             }
         }

@@ -57,6 +57,8 @@ namespace EditShoptet.Tridy
                     filtr += "[" + sloupec.DataPropertyName + "] LIKE '" + hledej + "'";
                 }
             }
+            // prvni radek, Mono si jinak necha pozici, kterou kratsi seznam nema
+            bs.Position = 0;
             bs.Filter = filtr;
             UkazPocet(bs, pocet);
         }//ApplyTextboxFilter()
@@ -97,10 +99,12 @@ namespace EditShoptet.Tridy
             f.SloupceTyp = typy;
             f.AktivniSloupec = grid.CurrentCell != null ? grid.CurrentCell.OwningColumn.DataPropertyName : "";
             f.Filtr = bs.Filter ?? "";
-            if (f.ShowDialog() == DialogResult.OK)
+            f.ShowDialog();
+            if (f.DialogResult == DialogResult.OK)
             {
-                bs.Filter = f.Filtr;
                 box.Text = f.Filtr;
+                bs.Position = 0;
+                bs.Filter = f.Filtr;
                 UkazPocet(bs, pocet);
             }
             f.Dispose();

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -74,7 +76,7 @@ namespace EditShoptet.Tests
                 if (i < 0) { f.DialogResult = DialogResult.Cancel; continue; }
                 Action<Form> akce = odpovedi[i].Value;
                 odpovedi.RemoveAt(i);
-                akce(f);
+                try { akce(f); } catch (Exception chyba) { Dialogy.Add(chyba.ToString()); f.DialogResult = DialogResult.Cancel; }
             }
         }
 
@@ -83,6 +85,52 @@ namespace EditShoptet.Tests
             FieldInfo pole = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (pole != null) return (string)pole.GetValue(f);
             return string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        public const string Katalog =
+            "code;name;pairCode;price;includingVat;tollfree;firmyCz;categoryText;categoryText2;image;description\r\n" +
+            "A1;Židle;P1;12,500;1;0;0;Nábytek > Židle;;;\"<b>Pohodlná</b>; \"\"modrá\"\"\r\nsedák\"\r\n" +
+            "B2;Stůl 50%;;100;0;0;0;Nábytek > Stoly;Akce;;\r\n" +
+            "C3;Lampa;;;0;0;0;Světla;;;\r\n";
+
+        /// <summary>
+        /// Starts the program as a new user would, as Program.Main does, and opens the catalogue
+        /// <paramref name="csv"/> (windows-1250) as the last file; null leaves the file dialog to
+        /// be cancelled. The trial dialog is closed with Pokračovat.
+        /// </summary>
+        public static Form1 Spust(string csv, Action nastaveni = null)
+        {
+            Reset();
+            Properties.Settings.Default.Reset();
+            if (csv != null)
+            {
+                string slozka = Path.Combine(Path.GetTempPath(), "editshoptet-" + Guid.NewGuid()) + "/";
+                Directory.CreateDirectory(slozka);
+                File.WriteAllText(slozka + "katalog.csv", csv, Encoding.GetEncoding(1250));
+                Properties.Settings.Default.slozka = slozka;
+                Properties.Settings.Default.soubor = "katalog.csv";
+                Odpovez("Otevřít naposledy", DialogResult.Yes);
+            }
+            if (nastaveni != null) nastaveni();
+            Properties.Settings.Default.Save();
+            Odpovez("Informace", DialogResult.Cancel);
+            Form1 form = new Form1();
+            form.Show();
+            Pumpuj();
+            return form;
+        }
+
+        /// <summary>Closes the program without saving.</summary>
+        public static void Zavri(Form1 form)
+        {
+            Odpovez("Ukončení programu", DialogResult.No);
+            form.Close();
+            form.Dispose();
+        }
+
+        public static string Soubor()
+        {
+            return Properties.Settings.Default.slozka + Properties.Settings.Default.soubor;
         }
 
         /// <summary>Lets the window handle the messages that are waiting.</summary>
