@@ -41,7 +41,7 @@ namespace EditShoptet.Tests
             Exception chyba = null;
             ManualResetEventSlim hotovo = new ManualResetEventSlim();
             fronta.Add(() => { try { akce(); } catch (Exception e) { chyba = e; } finally { hotovo.Set(); } });
-            if (!hotovo.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException();
+            if (!hotovo.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException();
             if (chyba != null) ExceptionDispatchInfo.Capture(chyba).Throw();
         }
 
@@ -76,7 +76,11 @@ namespace EditShoptet.Tests
                 if (i < 0) { f.DialogResult = DialogResult.Cancel; continue; }
                 Action<Form> akce = odpovedi[i].Value;
                 odpovedi.RemoveAt(i);
-                try { akce(f); } catch (Exception chyba) { Dialogy.Add(chyba.ToString()); f.DialogResult = DialogResult.Cancel; }
+                // run from the dialog's own loop, so that a dialog that the answer opens is answered too
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { akce(f); } catch (Exception chyba) { Dialogy.Add(chyba.ToString()); f.DialogResult = DialogResult.Cancel; }
+                }));
             }
         }
 
@@ -84,7 +88,12 @@ namespace EditShoptet.Tests
         {
             FieldInfo pole = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (pole != null) return (string)pole.GetValue(f);
-            return string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+            return Texty(f);
+        }
+
+        static string Texty(Control c)
+        {
+            return string.Join(" ", c.Controls.Cast<Control>().Select(d => d.Text + " " + Texty(d)));
         }
 
         public const string Katalog =
