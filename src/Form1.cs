@@ -1274,7 +1274,7 @@ namespace EditShoptet
             {
 
                 string sObraz = global::EditShoptet.Properties.Settings.Default.slozkaObrazky;
-                string sObrazsoub = obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, "");
+                string sObrazsoub = String.IsNullOrEmpty(global::EditShoptet.Properties.Settings.Default.URLObrazky) ? obrazekTextBox.Text : obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, "");
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 try
                 {
@@ -1339,7 +1339,7 @@ namespace EditShoptet
             // The path of the last image that loaded is preferred. Otherwise the path is built
             // from the text box in the same way.
             if (obrazekPictureBox.Tag != null && obrazekPictureBox.Tag.ToString()!="") fObraz.Cesta = obrazekPictureBox.Tag.ToString(); else
-            fObraz.Cesta = Path.Combine(sObraz, obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, ""));
+            fObraz.Cesta = Path.Combine(sObraz, String.IsNullOrEmpty(global::EditShoptet.Properties.Settings.Default.URLObrazky) ? obrazekTextBox.Text : obrazekTextBox.Text.Replace(global::EditShoptet.Properties.Settings.Default.URLObrazky, ""));
             fObraz.ShowDialog(this);
             fObraz.Dispose();
         }

@@ -141,11 +141,8 @@ namespace EditShoptet.Tests
                 string slozka = Path.Combine(Path.GetTempPath(), "obrazky-" + Guid.NewGuid());
                 Directory.CreateDirectory(slozka);
                 using (Bitmap b = new Bitmap(30, 20)) b.Save(Path.Combine(slozka, "a.png"), System.Drawing.Imaging.ImageFormat.Png);
-                Form1 form = Ui.Spust(Ui.Katalog.Replace("Světla;;;", "Světla;;http://shop/orig/a.png;").Replace("Akce;;", "Akce;http://shop/orig/chybi.png;"), () =>
-                {
-                    Properties.Settings.Default.slozkaObrazky = slozka;
-                    Properties.Settings.Default.URLObrazky = "http://shop/orig/";
-                });
+                Form1 form = Ui.Spust(Ui.Katalog.Replace("Světla;;;", "Světla;;a.png;").Replace("Akce;;", "Akce;chybi.png;"), () =>
+                    Properties.Settings.Default.slozkaObrazky = slozka);
                 BindingSource bs = Ui.Pole<BindingSource>(form, "katalogDataTableBindingSource");
                 Ui.Pole<TabControl>(form, "tabControl1").SelectedTab = Ui.Pole<TabPage>(form, "tabPage3");
                 Ui.Pumpuj();
