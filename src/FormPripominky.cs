@@ -130,8 +130,8 @@ namespace EditShoptet
 
 			SmtpClient client = new SmtpClient();
 			client.Credentials = new System.Net.NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
-			client.Port = 587;
-			client.Host = "smtp.gmail.com";
+			client.Port = Properties.Settings.Default.SmtpPort;
+			client.Host = Properties.Settings.Default.SmtpServer;
 			client.EnableSsl = true;
 			client.SendCompleted += new SendCompletedEventHandler(client_SendCompleted);
 			Cursor.Current = Cursors.WaitCursor;

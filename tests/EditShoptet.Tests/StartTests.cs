@@ -88,18 +88,17 @@ namespace EditShoptet.Tests
             });
         }
 
-        /// <summary>Starts stubs/vendor_server.py and points the program's web requests at it.</summary>
-        static Process Server()
+        /// <summary>Starts the stand-in <paramref name="skript"/> of stubs/ on a free port and waits until it answers.</summary>
+        static Process Server(string skript, string parametry, out int port)
         {
             TcpListener volny = new TcpListener(IPAddress.Loopback, 0);
             volny.Start();
-            int port = ((IPEndPoint)volny.LocalEndpoint).Port;
+            port = ((IPEndPoint)volny.LocalEndpoint).Port;
             volny.Stop();
             string koren = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(koren, "stubs"))) koren = Path.GetDirectoryName(koren);
-            Process server = Process.Start(new ProcessStartInfo("python3", Path.Combine(koren, "stubs", "vendor_server.py") + " " + port) { UseShellExecute = false });
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-            for (int i = 0; i < 50; i++)
+            Process server = Process.Start(new ProcessStartInfo("python3", Path.Combine(koren, "stubs", skript) + " " + port + " " + parametry) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) return server; }
                 catch (SocketException) { System.Threading.Thread.Sleep(100); }
@@ -110,7 +109,9 @@ namespace EditShoptet.Tests
         [Fact]
         public void UpdateCheckOffersNewerVersionAndActivationIsRefused()
         {
-            Process server = Server();
+            int port;
+            Process server = Server("vendor_server.py", "", out port);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             try
             {
                 Ui.Run(() =>
@@ -138,37 +139,52 @@ namespace EditShoptet.Tests
         }
 
         [Fact]
-        public void OrderAndFeedbackReportTheUnreachableMailServer()
+        public void OrderAndFeedbackArriveAtTheMailServer()
         {
-            Ui.Run(() =>
+            string slozka = Path.Combine(Path.GetTempPath(), "posta-" + Guid.NewGuid());
+            int port;
+            Process server = Server("mail_server.py", slozka, out port);
+            try
             {
-                Form1 form = Ui.Spust(Ui.Katalog);
-                Ui.Odpovez("Informace", f =>
+                Process.Start(new ProcessStartInfo("cert-sync", "--quiet --user " + Path.Combine(slozka, "cert.pem")) { UseShellExecute = false }).WaitForExit();
+                Ui.Run(() =>
                 {
-                    Ui.Pole<Button>(f, "objednatButton").PerformClick();
-                    Assert.False(Ui.Pole<Button>(f, "button1").Enabled);
-                    Ui.Pole<TextBox>(f, "EmailtextBox").Text = "jan@firma.cz";
-                    Ui.Pole<Button>(f, "button1").PerformClick();
-                });
-                Ui.Odpovez("objednavka programu", DialogResult.OK);
-                Ui.Volej(form, "freeButton_Click", null, EventArgs.Empty);
-                Assert.Contains(Ui.Dialogy, d => d.Contains("[objednavka programu EditShoptet]"));
+                    Form1 form = Ui.Spust(Ui.Katalog);
+                    Properties.Settings.Default["SmtpServer"] = "127.0.0.1";
+                    Properties.Settings.Default["SmtpPort"] = port;
+                    Ui.Odpovez("Informace", f =>
+                    {
+                        Ui.Pole<Button>(f, "objednatButton").PerformClick();
+                        Assert.False(Ui.Pole<Button>(f, "button1").Enabled);
+                        Ui.Pole<TextBox>(f, "JmenotextBox").Text = "Jan";
+                        Ui.Pole<TextBox>(f, "EmailtextBox").Text = "jan@firma.cz";
+                        Ui.Pole<Button>(f, "button1").PerformClick();
+                    });
+                    Ui.Odpovez("Odesláno", DialogResult.OK);
+                    Ui.Volej(form, "freeButton_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("Objednávka | Odesláno", Ui.Dialogy.Last());
 
-                Ui.Odpovez("Připomínky k programu", f =>
-                {
-                    Ui.Pole<TextBox>(f, "pripominkaTextBox").Text = "Chci export";
-                    Ui.Pole<TextBox>(f, "emailTextBox").Text = "jan@firma.cz";
-                    Ui.Pole<Button>(f, "odeslatButton").PerformClick();
+                    Ui.Odpovez("Připomínky k programu", f =>
+                    {
+                        Ui.Pole<TextBox>(f, "pripominkaTextBox").Text = "Chci export";
+                        Ui.Pole<TextBox>(f, "emailTextBox").Text = "petr@firma.cz";
+                        Ui.Pole<Button>(f, "odeslatButton").PerformClick();
+                    });
+                    Ui.Odpovez("Odesláno", DialogResult.OK);
+                    Ui.Volej(form, "pripominkyButton_Click", null, EventArgs.Empty);
+                    Assert.Contains("Odesláno", Ui.Dialogy.Last());
+                    Ui.Zavri(form);
                 });
-                Ui.Odpovez("Chyba při odesílání zprávy", f =>
-                {
-                    f.DialogResult = DialogResult.OK;
-                    Application.OpenForms.OfType<FormPripominky>().Single().DialogResult = DialogResult.Cancel;
-                });
-                Ui.Volej(form, "pripominkyButton_Click", null, EventArgs.Empty);
-                Assert.StartsWith("Chyba při odesílání zprávy", Ui.Dialogy.Last());
-                Ui.Zavri(form);
-            });
+                // the bodies come in base64, after the headers
+                string[] zpravy = Directory.GetFiles(slozka, "*.eml").Select(z => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(File.ReadAllText(z).Split(new[] { "\r\n\r\n" }, 2, StringSplitOptions.None)[1]))).ToArray();
+                Assert.Equal(2, zpravy.Length);
+                Assert.Contains(zpravy, z => z.Contains("Jmeno: Jan ") && z.Contains("Email: jan@firma.cz"));
+                Assert.Contains(zpravy, z => z.Contains("Email: petr@firma.cz Pripominka: Chci export"));
+            }
+            finally
+            {
+                server.Kill();
+            }
         }
 
         [Fact]
