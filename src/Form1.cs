@@ -939,7 +939,8 @@ namespace EditShoptet
 
         private void katalogDataTableBindingSource_PositionChanged(object sender, EventArgs e)
         {
-            if (katalogDataTableBindingSource.Count > 0)
+            // Mono reports position -1 while a filter turns an empty list into one with rows
+            if (katalogDataTableBindingSource.Count > 0 && katalogDataTableBindingSource.Position >= 0)
             {
                 pocetPolozekLabel.Text = (katalogDataTableBindingSource.Position + 1).ToString() + "/" + katalogDataTableBindingSource.Count.ToString();
                 DataRow dr = ((DataRowView)katalogDataTableBindingSource.Current).Row;
@@ -965,11 +966,9 @@ namespace EditShoptet
 
                 if (e.Node.Tag.ToString() == "") slopa = "";
                 // The text goes first: Mono's box reports its old, empty text on the first change,
-                // which drops the filter. The first row is made current, since Mono keeps a position
-                // that a shorter list no longer has.
+                // which drops the filter.
                 filtrComboBox.Text = slopa;
-                katalogDataTableBindingSource.Position = 0;
-                katalogDataTableBindingSource.Filter = slopa;
+                EditShoptet.Tridy.Sloupce.Filtruj(katalogDataTableDataGridView, katalogDataTableBindingSource, slopa);
                 katalogDataTableBindingSource_PositionChanged(new Object(), new EventArgs());
             }
         }
@@ -985,7 +984,7 @@ namespace EditShoptet
             else
             {
                 filtrZrusButton.Visible = false;
-                katalogDataTableBindingSource.Filter = "";
+                EditShoptet.Tridy.Sloupce.Filtruj(katalogDataTableDataGridView, katalogDataTableBindingSource, "");
             }
         }
 

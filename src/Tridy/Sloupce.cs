@@ -57,11 +57,24 @@ namespace EditShoptet.Tridy
                     filtr += "[" + sloupec.DataPropertyName + "] LIKE '" + hledej + "'";
                 }
             }
-            // prvni radek, Mono si jinak necha pozici, kterou kratsi seznam nema
-            bs.Position = 0;
-            bs.Filter = filtr;
+            Filtruj(grid, bs, filtr);
             UkazPocet(bs, pocet);
         }//ApplyTextboxFilter()
+
+        /// <summary>
+        /// Pouzije filtr a aktualnim udela prvni radek, ktery Mono jinak po prazdnem seznamu nema.
+        /// Prvni radek se nastavi i pred filtrem, Mono si jinak necha pozici, kterou kratsi seznam
+        /// nema. Mrizka je behem filtru bez noveho radku: Mono ji hlasi prvni radek drive, nez
+        /// nacte radky filtru, a po prazdnem seznamu by z noveho radku pridala radek do tabulky.
+        /// </summary>
+        public static void Filtruj(DataGridView grid, BindingSource bs, string filtr)
+        {
+            bs.Position = 0;
+            grid.AllowUserToAddRows = false;
+            bs.Filter = filtr;
+            grid.AllowUserToAddRows = true;
+            bs.Position = 0;
+        }//Filtruj()
 
         /// <summary>
         /// Klavesy v poli Hledat: sipky posouvaji radek, Enter prejde do tabulky, Esc pole vymaze.
@@ -103,8 +116,7 @@ namespace EditShoptet.Tridy
             if (f.DialogResult == DialogResult.OK)
             {
                 box.Text = f.Filtr;
-                bs.Position = 0;
-                bs.Filter = f.Filtr;
+                Filtruj(grid, bs, f.Filtr);
                 UkazPocet(bs, pocet);
             }
             f.Dispose();

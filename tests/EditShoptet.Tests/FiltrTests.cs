@@ -94,6 +94,34 @@ namespace EditShoptet.Tests
             });
         }
 
+        [Fact]
+        public void TreeAndSearchListTheRowsAfterAnEmptyList()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form = Ui.Spust(Ui.Katalog);
+                DataGridView grid = Ui.Pole<DataGridView>(form, "katalogDataTableDataGridView");
+                ToolStripComboBox box = Ui.Pole<ToolStripComboBox>(form, "filtrComboBox");
+                Vyber(form, "Označené");
+                Assert.Empty(Kody(form));
+                Vyber(form, "Nábytek");
+                Assert.Equal(new[] { "A1", "B2" }, Kody(form));
+                Assert.Equal(2, grid.Rows.GetRowCount(DataGridViewElementStates.Visible) - 1);
+                Assert.Equal("1/2", Ui.Pole<ToolStripStatusLabel>(form, "pocetPolozekLabel").Text);
+
+                foreach (string text in new[] { "xyz", "Lam" })
+                {
+                    box.Text = text;
+                    Ui.Volej(form, "filtrComboBox_KeyUp", null, new KeyEventArgs(Keys.M));
+                    Ui.Pumpuj();
+                }
+                Assert.Equal(new[] { "C3" }, Kody(form));
+                Assert.Equal("1/1", Ui.Pole<ToolStripStatusLabel>(form, "pocetPolozekLabel").Text);
+                Assert.Equal(3, ((DataView)Ui.Pole<BindingSource>(form, "katalogDataTableBindingSource").List).Table.Rows.Count);
+                Ui.Zavri(form);
+            });
+        }
+
         static void Filtr(Form1 form, string sloupec, string vztah, string hodnota, string operace)
         {
             Ui.Odpovez("Filtr", f =>
