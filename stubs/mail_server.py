@@ -59,7 +59,7 @@ class Handler(socketserver.StreamRequestHandler):
                 return
             elif not line:
                 return
-            elif verb in ("MAIL", "RCPT", "RSET", "NOOP"):
+            elif verb in ("MAIL", "RCPT"):
                 self.answer("250 OK")
             else:
                 self.answer("502 Command not implemented")
@@ -69,7 +69,8 @@ if __name__ == "__main__":
     os.makedirs(FOLDER, exist_ok=True)
     # a subject of its own each time: cert-sync names the trusted file by the subject's hash
     subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "365",
-                    "-subj", "/CN=127.0.0.1/OU=" + uuid.uuid4().hex, "-addext", "subjectAltName=IP:127.0.0.1",
+                    "-subj", "/CN=127.0.0.1/OU=" + uuid.uuid4().hex,
+                    "-addext", "subjectAltName=IP:127.0.0.1",
                     "-keyout", KEY, "-out", CERT], check=True, capture_output=True)
     context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
     # Mono's SmtpClient speaks TLS 1.0 only
