@@ -126,7 +126,7 @@ namespace EditShoptet
             panel1.Visible = false;
             panel2.Top = panel1.Top;
             panel2.Left = panel1.Left;
-            this.Height = 430;
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, panel2.Bottom + panel2.Top);
         }
 
         private void aktivovatButton_Click(object sender, EventArgs e)

@@ -156,6 +156,8 @@ namespace EditShoptet.Tests
                     {
                         Ui.Pole<Button>(f, "objednatButton").PerformClick();
                         Assert.False(Ui.Pole<Button>(f, "button1").Enabled);
+                        Button odeslat = Ui.Pole<Button>(f, "button1");
+                        Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(odeslat.Parent.RectangleToScreen(odeslat.Bounds))));
                         Ui.Pole<TextBox>(f, "JmenotextBox").Text = "Jan";
                         Ui.Pole<TextBox>(f, "EmailtextBox").Text = "jan@firma.cz";
                         Ui.Pole<Button>(f, "button1").PerformClick();
