@@ -626,7 +626,7 @@ namespace EditShoptet
             }
             finally
             {
-                inputStream.Close();
+                if (inputStream != null) inputStream.Close();
             }
             EditShoptet.Tridy.INIFile ini = new EditShoptet.Tridy.INIFile(global::EditShoptet.Properties.Settings.Default.slozka + "schema.ini");
             // These schema.ini entries are keyed by the file name and control how the text reader

@@ -24,6 +24,7 @@ namespace EditShoptet {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) webClient.Dispose();
             base.Dispose(disposing);
         }
         #region Windows Form Designer generated code
@@ -34,7 +35,7 @@ namespace EditShoptet {
             webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Completed);
             webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged);
             webClient.DownloadFileAsync(
-            new Uri("http://updates.example/editshoptet/download/setup.exe"),
+            new Uri("https://updates.example/editshoptet/download/setup.exe"),
             System.Environment.GetEnvironmentVariable("temp").ToString() + "\\setupee.exe");
         }
         void ProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e) {
@@ -43,7 +44,10 @@ namespace EditShoptet {
         private void Completed(object sender, System.ComponentModel.AsyncCompletedEventArgs e) {
             if (stornovano)
                 Close();
-            else {
+            else if (e.Error != null) {
+                MessageBox.Show(e.Error.Message, "Stahování aktualizace");
+                Close();
+            } else {
                 pictureBox1.Visible = false;
                 otevritButton.Enabled = true;
                 stornoButton.Enabled = false;

@@ -213,7 +213,7 @@ namespace EditShoptet
             this.AcceptButton = this.buttonOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.ZrusFiltrButton;
+            this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(279, 169);
             this.Controls.Add(this.ZrusFiltrButton);
             this.Controls.Add(this.labelOperace);

@@ -12,12 +12,13 @@ namespace EditShoptet.Tridy
         public static DataSet ConnectCSV(string filetable , string folder)
         {
             var ds = new DataSet();
+            OdbcConnection connection = null;
             try
             {
 
                 String connectString = "Driver={Microsoft Text Driver (*.txt; *.csv)};" + "Dbq=" + folder.Trim() + ";Extensions=asc,csv,tab,txt;Persist Security Info=False";
 
-                OdbcConnection connection = new OdbcConnection((connectString.Trim()));
+                connection = new OdbcConnection((connectString.Trim()));
 
                 
                 connection.Open();
@@ -30,6 +31,10 @@ namespace EditShoptet.Tridy
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Napojení na soubor " + filetable);
+            }
+            finally
+            {
+                if (connection != null) connection.Dispose();
             }
             return ds;
         }

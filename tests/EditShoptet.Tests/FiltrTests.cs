@@ -146,6 +146,10 @@ namespace EditShoptet.Tests
                 Filtr(form, "Price", ">", "50", "OR");
                 Assert.Equal(new[] { "B2", "C3" }, Kody(form));
                 Assert.Equal("([Name] LIKE '*amp*') OR ([Price] > 50)", Ui.Pole<ToolStripComboBox>(form, "filtrComboBox").Text);
+                // Esc closes the dialog and keeps the filter
+                Ui.Odpovez("Filtr", f => Ui.Volej(f, "ProcessDialogKey", Keys.Escape));
+                Ui.Volej(form, "filtrToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "B2", "C3" }, Kody(form));
                 Filtr(form, "Name", "LIKE", null, null);
                 Assert.Equal(3, Kody(form).Length);
                 Assert.False(Ui.Pole<ToolStripButton>(form, "filtrZrusButton").Visible);

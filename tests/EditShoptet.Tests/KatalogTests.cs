@@ -42,6 +42,9 @@ namespace EditShoptet.Tests
                 Assert.Contains(strom.Nodes.Cast<TreeNode>(), n => n.Text == "Akce");
                 Assert.Equal("EditShoptet " + Ui.Soubor() + "  (Windows-1250)", form.Text);
                 Assert.Contains("ColNameHeader=False", File.ReadAllText(Properties.Settings.Default.slozka + "schema.ini"));
+                // a file that cannot be opened gives its own error
+                using (new FileStream(Ui.Soubor(), FileMode.Open, FileAccess.Read, FileShare.None))
+                    Assert.Throws<IOException>(() => Ui.Volej(form, "nactiData"));
                 Ui.Zavri(form);
             });
         }

@@ -110,7 +110,10 @@ namespace EditShoptet.Tests
         public void UpdateCheckOffersNewerVersionAndActivationIsRefused()
         {
             int port;
-            Process server = Server("vendor_server.py", "", out port);
+            Process server = Server("vendor_server.py", Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid()), out port);
+            string temp = Path.Combine(Path.GetTempPath(), "temp-" + Guid.NewGuid());
+            Directory.CreateDirectory(temp);
+            Environment.SetEnvironmentVariable("temp", temp);
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             try
             {
@@ -122,6 +125,13 @@ namespace EditShoptet.Tests
                     Ui.Odpovez("Je k dispozici novější verze", DialogResult.Cancel);
                     Ui.Volej(form, "NovaVerze", true);
                     Assert.Single(Ui.Dialogy);
+
+                    // a download that fails is reported, and nothing is handed to the installer
+                    Ui.Odpovez("Je k dispozici novější verze", f => { WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1"); f.DialogResult = DialogResult.OK; });
+                    Ui.Odpovez("Stahování aktualizace", f => { });
+                    Ui.Volej(form, "NovaVerze", true);
+                    Assert.Equal(2, Ui.Dialogy.Count(d => d.StartsWith("Stahování aktualizace |")));
+                    Assert.False(File.Exists(Path.Combine(temp, "setupee.bat")));
 
                     Ui.Odpovez("Informace", f => { Ui.Pole<Button>(f, "aktivovatButton").PerformClick(); f.DialogResult = DialogResult.Cancel; });
                     Ui.Odpovez("Aktivace", DialogResult.OK);
