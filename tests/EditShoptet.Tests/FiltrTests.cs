@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EditShoptet.Tests
 {
-    /// <summary>Jobs 5 to 10: category tree, search box, filter dialog, replace, marking and bulk flags.</summary>
+    /// <summary>Category tree, search box, filter dialog, replace, marking and bulk flags.</summary>
     public class FiltrTests
     {
         static string[] Kody(Form1 form)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EditShoptet.Tests
 {
-    /// <summary>Jobs 2, 4, 11, 12 and 13: open, save, rows, description and image.</summary>
+    /// <summary>Open, save, rows, description and image.</summary>
     public class KatalogTests
     {
         static DataRowView Radek(Form1 form, int i)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EditShoptet.Tests
 {
-    /// <summary>Jobs 1, 3 and 14 to 18: start, trial licence, close, update, about, feedback, web page.</summary>
+    /// <summary>Start, trial licence, close, update, about, feedback and web page.</summary>
     public class StartTests
     {
         [Fact]
