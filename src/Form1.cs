@@ -116,7 +116,6 @@ namespace EditShoptet
             }
             
             filtr = "(uroven=2)";
-            t1 = dataSet1.Tables["Kategorie"];
             r1 = t1.Select(filtr);
             string ii = "";
             for (int i = 0; i < r1.Length; i++)
@@ -130,7 +129,6 @@ namespace EditShoptet
             }
 
             filtr = "(uroven=3)";
-            t1 = dataSet1.Tables["Kategorie"];
             r1 = t1.Select(filtr);
             string iii = "";
             for (int i = 0; i < r1.Length; i++)
@@ -147,7 +145,6 @@ namespace EditShoptet
             }
 
             filtr = "(uroven=4)";
-            t1 = dataSet1.Tables["Kategorie"];
             r1 = t1.Select(filtr);
             string iiii = "";
             for (int i = 0; i < r1.Length; i++)
@@ -195,14 +192,14 @@ namespace EditShoptet
                     {
                         // Each prefix is rebuilt with " > " and the parts are trimmed, so Nazev
                         // lookups match only paths written in that same spacing.
-                        if (aktuKat == "") aktuKat = Convert.ToString(nazvyKategorii[i]).Trim(); else aktuKat = aktuKat + " > " + Convert.ToString(nazvyKategorii[i]).Trim();
+                        if (aktuKat == "") aktuKat = nazvyKategorii[i].Trim(); else aktuKat = aktuKat + " > " + nazvyKategorii[i].Trim();
 
                         nalezKat = kategorieBindingSource.Find("Nazev", aktuKat);
                         if (nalezKat == -1)
                         {
                             DataRow dr1 = dataSet1.Kategorie.NewRow();
                             dr1[dataSet1.Kategorie.NazevColumn.ColumnName] = aktuKat;
-                            dr1[dataSet1.Kategorie.NazevKColumn.ColumnName] = Convert.ToString(nazvyKategorii[i]);
+                            dr1[dataSet1.Kategorie.NazevKColumn.ColumnName] = nazvyKategorii[i];
                             dr1[dataSet1.Kategorie.UrovenColumn.ColumnName] = i + 1;
                             dr1[dataSet1.Kategorie.IDColumn.ColumnName] = id;
                             if (i == 0) idKat = id; else
@@ -210,7 +207,7 @@ namespace EditShoptet
                                 kat1 = "";
                                 for (int ii = 0; ii < i; ii++)
                                 {
-                                    if (kat1 == "") kat1 = Convert.ToString(nazvyKategorii[ii]).Trim(); else kat1 = kat1 + " > " + Convert.ToString(nazvyKategorii[ii]).Trim();
+                                    if (kat1 == "") kat1 = nazvyKategorii[ii].Trim(); else kat1 = kat1 + " > " + nazvyKategorii[ii].Trim();
                                 }
 
                                 nalezKat = kategorieBindingSource.Find("Nazev", kat1);
@@ -247,11 +244,11 @@ namespace EditShoptet
                         dr1[dataSet1.Kategorie.NazevColumn.ColumnName] = kat;
                         // NazevK keeps the untrimmed last part, while Nazev keeps the full path as
                         // it was passed in.
-                        dr1[dataSet1.Kategorie.NazevKColumn.ColumnName] = Convert.ToString(nazvyKategorii[nazvyKategorii.Length - 1]);
+                        dr1[dataSet1.Kategorie.NazevKColumn.ColumnName] = nazvyKategorii[nazvyKategorii.Length - 1];
                         kat1 = "";
                         for (int i = 0; i < nazvyKategorii.Length - 1; i++)
                         {
-                            if (kat1 == "") kat1 = Convert.ToString(nazvyKategorii[i]).Trim(); else kat1 = kat1 + " > " + Convert.ToString(nazvyKategorii[i]).Trim();
+                            if (kat1 == "") kat1 = nazvyKategorii[i].Trim(); else kat1 = kat1 + " > " + nazvyKategorii[i].Trim();
                         }
                         nalezKat = kategorieBindingSource.Find("Nazev", kat1);
                         kategorieBindingSource.Position = nalezKat;
@@ -280,12 +277,10 @@ namespace EditShoptet
         /// </summary>
         private void ulozitButton_Click(object sender, EventArgs e)
         {
-            string cesta = "";
-            cesta = global::EditShoptet.Properties.Settings.Default.slozka + global::EditShoptet.Properties.Settings.Default.soubor;
+            string cesta = global::EditShoptet.Properties.Settings.Default.slozka + global::EditShoptet.Properties.Settings.Default.soubor;
 
-            Stream outputStream = null;
             // FileMode.Create overwrites the source file itself.
-            outputStream = new FileStream(cesta, FileMode.Create);
+            Stream outputStream = new FileStream(cesta, FileMode.Create);
             TextWriter textWriter;
 
             // The output encoding follows the same flag that set CharacterSet in schema.ini when
@@ -293,8 +288,7 @@ namespace EditShoptet
             if (global::EditShoptet.Properties.Settings.Default.kodovani1250) textWriter = new StreamWriter(outputStream, Encoding.GetEncoding("windows-1250")); else
                 textWriter = new StreamWriter(outputStream, Encoding.GetEncoding("UTF-8"));
 
-            string radek = "";
-            radek = "code;name;";
+            string radek = "code;name;";
             if (katalogDataTableDataGridView.Columns["PairCode"].Visible) radek = radek + "pairCode;";
             if (katalogDataTableDataGridView.Columns["ShortDescription"].Visible) radek = radek + "shortDescription;";
             if (katalogDataTableDataGridView.Columns["Description"].Visible) radek = radek + "description;";
@@ -357,7 +351,6 @@ namespace EditShoptet
             // rows are saved too.
             DataRow[] r1 = t1.Select();
             string textik = "";
-            int pp = 1;
             try
             {
                 foreach (DataRow dr1 in r1)
@@ -457,7 +450,6 @@ namespace EditShoptet
                     if (katalogDataTableDataGridView.Columns["AlternativeProduct2"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.AlternativeProduct2Column.ColumnName].ToString()) + ";";
                     if (katalogDataTableDataGridView.Columns["AlternativeProduct3"].Visible) textik = textik + EditShoptet.Tridy.CSV.VratText(dr1[dataSet1.KatalogDataTable.AlternativeProduct3Column.ColumnName].ToString()) + ";";
 
-                    pp++;
                     textWriter.WriteLine(textik);
                 }
             }
@@ -504,7 +496,7 @@ namespace EditShoptet
             string download_stream_url = "http://vendor.example/editshoptet/download/verze.txt";
             try
             {
-                Version verzeProgramu = new Version(Application.ProductVersion.ToString());
+                Version verzeProgramu = new Version(Application.ProductVersion);
                 byte[] stream = webClient.DownloadData(download_stream_url);
                 string verze = System.Text.Encoding.ASCII.GetString(stream);
                 Version verzeDownloadString = new Version(verze);
@@ -931,7 +923,7 @@ namespace EditShoptet
             else
             {
                 global::EditShoptet.Properties.Settings.Default.soubor = "katalog-" + Guid.NewGuid() + ".csv";
-                global::EditShoptet.Properties.Settings.Default.slozka = Application.StartupPath.ToString() + "\\";
+                global::EditShoptet.Properties.Settings.Default.slozka = Application.StartupPath + "\\";
             }
 
 
@@ -961,14 +953,13 @@ namespace EditShoptet
         {
             if (treeView1.SelectedNode!=null)
             {
-                string slopa = "";
-                slopa = "(" + e.Node.Tag.ToString() + ")";
+                string filtr = "(" + e.Node.Tag.ToString() + ")";
 
-                if (e.Node.Tag.ToString() == "") slopa = "";
+                if (e.Node.Tag.ToString() == "") filtr = "";
                 // The text goes first: Mono's box reports its old, empty text on the first change,
                 // which drops the filter.
-                filtrComboBox.Text = slopa;
-                EditShoptet.Tridy.Sloupce.Filtruj(katalogDataTableDataGridView, katalogDataTableBindingSource, slopa);
+                filtrComboBox.Text = filtr;
+                EditShoptet.Tridy.Sloupce.Filtruj(katalogDataTableDataGridView, katalogDataTableBindingSource, filtr);
                 katalogDataTableBindingSource_PositionChanged(new Object(), new EventArgs());
             }
         }
@@ -1083,7 +1074,7 @@ namespace EditShoptet
             // The preview is written to a fixed file in the current directory, and each call
             // overwrites it. StreamWriter writes UTF-8 by default, which matches the charset in
             // the meta tag.
-            string filename = System.Environment.CurrentDirectory.ToString() + "\\_tempfile.htm";
+            string filename = System.Environment.CurrentDirectory + "\\_tempfile.htm";
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(filename))
             {
                 texty = "<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>" + texty + "</body></html>";
@@ -1130,7 +1121,6 @@ namespace EditShoptet
         /// </summary>
         private void katalogDataTableDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            int r = e.RowIndex;
             int c = e.ColumnIndex;
 
             string s = katalogDataTableDataGridView.Columns[c].DataPropertyName.ToString();
@@ -1141,7 +1131,7 @@ namespace EditShoptet
 
             if (s == dataSet1.KatalogDataTable.VybranoColumn.ColumnName)
             {
-                if (Convert.ToBoolean(((DataGridView)sender).Rows[e.RowIndex].Cells[c].Value))
+                if (Convert.ToBoolean(targetDGVR.Cells[c].Value))
                     targetDGVR.DefaultCellStyle.BackColor = Color.Pink;
                 else
                     targetDGVR.DefaultCellStyle.BackColor = Color.Empty;
@@ -1287,7 +1277,7 @@ namespace EditShoptet
                 {
                     obrazekPictureBox.Visible = false;
                     obrazekSkutecnaVelikostLinkLabel.Visible = false;
-                    obrazekErrorLabel.Text = ex.Message.ToString();
+                    obrazekErrorLabel.Text = ex.Message;
                 }
                 // The size is read only after a successful load, because a failed load leaves the
                 // previous image in place.
@@ -1321,7 +1311,7 @@ namespace EditShoptet
             {
                 try
                 {
-                    obrazekTextBox.Text = global::EditShoptet.Properties.Settings.Default.URLObrazky + EditShoptet.Tridy.FileDirectory.VratNazevSouboru(openFileDialog1.FileName.ToString(), true);
+                    obrazekTextBox.Text = global::EditShoptet.Properties.Settings.Default.URLObrazky + EditShoptet.Tridy.FileDirectory.VratNazevSouboru(openFileDialog1.FileName, true);
                 }
                 catch (Exception)
                 {
