@@ -18,7 +18,7 @@ namespace EditShoptet.Tridy
 
                 String connectString = "Driver={Microsoft Text Driver (*.txt; *.csv)};" + "Dbq=" + folder.Trim() + ";Extensions=asc,csv,tab,txt;Persist Security Info=False";
 
-                connection = new OdbcConnection((connectString.Trim()));
+                connection = new OdbcConnection(connectString.Trim());
 
                 
                 connection.Open();
@@ -46,9 +46,6 @@ namespace EditShoptet.Tridy
             string connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"" + folder + "\\\";" + "Extended Properties=\"text;\"";
 
             string commandString = "SELECT * FROM [" + filetable + "]";
-
-            DataTable categoriesDataTable = new DataTable();
-           
 
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter(commandString, connStr);
 

@@ -74,8 +74,7 @@ namespace EditShoptet.Tridy
         public static string ZrusNebezpecneZnaky(string vstup)
         {
             // Characters are replaced by spaces, not removed, so the length stays the same.
-            string tmp = "";
-            tmp = vstup.Replace("@", " ");
+            string tmp = vstup.Replace("@", " ");
             tmp = tmp.Replace("#", " ");
             tmp = tmp.Replace("$", " ");
             tmp = tmp.Replace("%", " ");
@@ -269,9 +268,6 @@ namespace EditShoptet.Tridy
             string cislice = "";
             int hodnota = 0;
             char a = ' ';
-            // 77 = ASCII M
-            int ODKUD = Convert.ToInt16('M');
-            a = Convert.ToChar(ODKUD);
             for (int i = 0; i <= DataToEncode.Length - 1; i++)
             {
                 a = DataToEncode[i];
@@ -291,11 +287,11 @@ namespace EditShoptet.Tridy
             // 3 to 1 and back.
             for (int i = DataToEncode.Length - 1; i >= 0; i += -1)
             {
-                hodnota = Convert.ToInt16((int)DataToEncode[i]) - Convert.ToInt16('0');
+                hodnota = Convert.ToInt16(DataToEncode[i]) - Convert.ToInt16('0');
                 iPomocnaSuma = iPomocnaSuma + (hodnota * faktor);
                 faktor = 4 - faktor;
             }
-            // Výpoèet poslední vážené kontrolní èíslice
+            // Výpočet poslední vážené kontrolní číslice
             int posledniKC = iPomocnaSuma % 10;
 
             if (posledniKC != 0)
@@ -306,7 +302,7 @@ namespace EditShoptet.Tridy
             {
                 posledniKC = 0;
             }
-            DataToEncode = DataToEncode + Convert.ToChar((int)posledniKC + Convert.ToInt16('0'));
+            DataToEncode = DataToEncode + Convert.ToChar(posledniKC + Convert.ToInt16('0'));
 
             // Digits are encoded in pairs below, so an odd count gets a leading zero. "45" plus
             // check digit 1 is "451", which becomes "0451".
@@ -324,7 +320,7 @@ namespace EditShoptet.Tridy
             {
                 iPar = DataToEncode.Substring(i, 2);
                 hodnota = Convert.ToInt16(iPar);
-                // Kódování dvojic èíslic
+                // Kódování dvojic číslic
                 if (hodnota < 94)
                     returnValue = returnValue + Convert.ToChar(hodnota + 33);
                 if (hodnota > 93)
