@@ -497,16 +497,16 @@ namespace EditShoptet
             try
             {
                 Version verzeProgramu = new Version(Application.ProductVersion);
-                byte[] stream = webClient.DownloadData(download_stream_url);
-                string verze = System.Text.Encoding.ASCII.GetString(stream);
-                Version verzeDownloadString = new Version(verze);
+                byte[] data = webClient.DownloadData(download_stream_url);
+                string verze = System.Text.Encoding.ASCII.GetString(data);
+                Version verzeNaServeru = new Version(verze);
 
-                if (verzeDownloadString == verzeProgramu)
+                if (verzeNaServeru == verzeProgramu)
                 {
                     if (rucne) MessageBox.Show("Verze je aktuální", "Aktualizace", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                if (verzeDownloadString > verzeProgramu)
+                if (verzeNaServeru > verzeProgramu)
                 {
                     this.Cursor = Cursors.Default;
                     if (MessageBox.Show("Je k dispozici novější verze programu. Stáhnout aktualizaci?", "Aktualizace", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -520,7 +520,7 @@ namespace EditShoptet
                     }
                 }
 
-                if (verzeDownloadString < verzeProgramu)
+                if (verzeNaServeru < verzeProgramu)
                 {
                     if (rucne) MessageBox.Show("Máte nejnovější verzi", "Aktualizace", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

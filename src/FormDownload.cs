@@ -62,7 +62,7 @@ namespace EditShoptet {
         }
 
         private void otevritButton_Click(object sender, System.EventArgs e) {
-            string batch = "@echo off  \r\necho.  \r\necho Instalace programu EditShoptet. Pockejte na dokonceni instalace \r\nstart \"titulek\" /wait %TEMP%\\setupee.exe /SILENT \r\nstart \"titulek\" \"" + System.Windows.Forms.Application.ExecutablePath.ToString() + "\" \r\nexit \r\n";
+            string batch = "@echo off  \r\necho.  \r\necho Instalace programu EditShoptet. Pockejte na dokonceni instalace \r\nstart \"titulek\" /wait %TEMP%\\setupee.exe /SILENT \r\nstart \"titulek\" \"" + System.Windows.Forms.Application.ExecutablePath + "\" \r\nexit \r\n";
             System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable("temp").ToString() + "\\setupee.bat", batch, System.Text.Encoding.GetEncoding("windows-1250"));
             try {
                 System.Diagnostics.Process.Start(System.Environment.GetEnvironmentVariable("temp").ToString() + "\\setupee.bat");
